@@ -1,0 +1,41 @@
+using UnityEngine;
+using AppodealAds.Unity.Api;
+
+
+public class reklama : MonoBehaviour
+{
+	bool adv;
+	int rnd;
+void Update ()
+	{
+
+		// adv makes this show at most one ad per scene load.
+		if (!adv) {
+			// The upper bound is exclusive, so rnd is 1, 2 or 3: one chance in three for type 128.
+			rnd = Random.Range (1, 4);
+			if (rnd == 1) {
+				if (Appodeal.isLoaded (128)) {
+					Appodeal.show (128);
+					adv = true;
+
+				}
+			}
+			if (rnd > 1) {
+				
+					Appodeal.show (1);
+					adv = true;
+				
+
+
+			}
+		} 
+	}
+	/// <summary>
+	/// Each finished video adds 20 coins to the shared garage total.
+	/// </summary>
+	public void OnVideoFinished() {
+		garageScript.money+=20;
+
+	}
+
+}

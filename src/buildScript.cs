@@ -153,7 +153,8 @@ public class buildScript : MonoBehaviour
         }
         if (guichek == 0)
         {
-            Time.timeScale = 1;
+            if(clicktoloadinterstitial1.menu != 1 )
+                Time.timeScale = 1;
         }
         // Deactivating the whole site stops further triggers. While clicktoloadinterstitial1.menu
         // is 1, this is retried on later OnGUI calls.
@@ -184,7 +185,7 @@ public class buildScript : MonoBehaviour
     /// </summary>
     void Update()
     {
-        if (eng)
+        if (driftklub.eng)
         {
             text2 = "OK";
             if (stroika == 1)
@@ -203,7 +204,7 @@ public class buildScript : MonoBehaviour
             textnomoney = "Not enough money";
         }
 
-        if(rus)
+        if(driftklub.rus)
         {
             text2 = "OK";
             if (stroika == 1)
@@ -221,7 +222,7 @@ public class buildScript : MonoBehaviour
             text = "Возвести постройку? \n Стоимость: " + text3prise;
             textnomoney = "Недостаточно денег";
         }
-        if (arab)
+        if (driftklub.arab)
         {
             text2 = "حسنا";
             if (stroika == 1)

@@ -2,10 +2,14 @@ using UnityEngine;
 using AppodealAds.Unity.Api;
 
 
-public class reklama : MonoBehaviour
+public class reklama : MonoBehaviour, IRewardedVideoAdListener
 {
 	bool adv;
 	int rnd;
+	void Start ()
+	{
+		Appodeal.setRewardedVideoCallbacks (this);
+	}
 void Update ()
 	{
 
@@ -35,6 +39,7 @@ void Update ()
 	/// </summary>
 	public void OnVideoFinished() {
 		garageScript.money+=20;
+		PlayerPrefs.SetInt("AllMoney",garageScript.money);
 
 	}
 

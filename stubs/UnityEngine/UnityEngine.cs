@@ -36,7 +36,7 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            T component = new T { gameObject = this, name = name };
+            T component = new T { gameObject = this };
             components.Add(component);
             return component;
         }
@@ -67,10 +67,10 @@ namespace UnityEngine
     public class MonoBehaviour : Component { }
     public class Collider : Component { }
 
+    /// <summary>There is no sound device here: playing is silent.</summary>
     public class AudioSource : Component
     {
-        public int timesPlayed;
-        public void Play() { timesPlayed++; }
+        public void Play() { }
     }
 
     public class Renderer : Component

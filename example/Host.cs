@@ -88,13 +88,12 @@ public class Host
         foreach (MonoBehaviour script in scripts)
             foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
             {
-                GameObject named = objects.Find(o => o.name == field.Name);
                 if (field.FieldType == typeof(GUISkin))
                     field.SetValue(script, new GUISkin());
                 else if (typeof(Texture).IsAssignableFrom(field.FieldType))
                     field.SetValue(script, new Texture2D { name = field.Name });
-                else if (field.FieldType == typeof(GameObject) && named != null)
-                    field.SetValue(script, named);
+                else if (field.FieldType == typeof(GameObject))
+                    field.SetValue(script, objects.Find(o => o.name == field.Name) ?? field.GetValue(script));
             }
     }
 
@@ -136,8 +135,6 @@ public class Host
         string name = words.Length > 1 ? words[1] : "";
         StringBuilder text = new StringBuilder();
         int frames = 1;
-        GameObject car = objects.Find(o => o.activeSelf && o.CompareTag("Player"));
-        GameObject target = objects.Find(o => o.activeSelf && o.name == name);
         switch (words[0])
         {
             case "click":
@@ -150,6 +147,8 @@ public class Host
                     GUI.click = new[] { drawn.rect.x + drawn.rect.width / 2, drawn.rect.y + drawn.rect.height / 2 };
                 break;
             case "enter":
+                GameObject car = objects.Find(o => o.activeSelf && o.CompareTag("Player"));
+                GameObject target = objects.Find(o => o.activeSelf && o.name == name);
                 if (car == null || target == null)
                     text.AppendLine("no car or no " + name + " here");
                 else

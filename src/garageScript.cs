@@ -284,8 +284,7 @@ if (ekran == 0)
 {
 if (GUI.Button(new Rect(Screen.width - Screen.width/5,Screen.width/20,Screen.width/3,Screen.height/10),play))
 {
-// The chosen colour is stored only here. A colour bought without pressing Play stays in the static
-// field but is not saved.
+// The chosen colour is stored here and again when a colour is bought.
 PlayerPrefs.SetInt("Colors",ChoosedColor); 
 menu.menus = 2;
 Application.LoadLevel(0);
@@ -316,7 +315,7 @@ ekran = 3;
 else if (GUI.Button(new Rect(Screen.width/2.5f,Screen.height/1.2f,Screen.width/3,Screen.height/10),back))
 {
 ekran = 0;
-
+CurrentColor = 0;
 
 } 
 
@@ -396,8 +395,8 @@ if (ekran == 2)
     if (GUI.Button(new Rect(Screen.width/2.2f - Screen.width/12,Screen.height/4,Screen.width/10,Screen.height/10),yes))
                         {
                         // A purchase needs at least 100. For example, 250 leaves 150, which is
-                        // saved at once. The owned colour switches to the preview and the preview
-                        // is cleared.
+                        // saved at once. The owned colour switches to the preview, is saved too,
+                        // and the preview is cleared.
                         if (money > 99)
                         {
                         ekran = 1;
@@ -405,6 +404,7 @@ if (ekran == 2)
                         ChoosedColor = CurrentColor;
                         CurrentColor = 0;
                         PlayerPrefs.SetInt("AllMoney",money);
+                        PlayerPrefs.SetInt("Colors",ChoosedColor);
                         }
                         
                         else if (money < 100)

@@ -156,8 +156,6 @@ public class menu : MonoBehaviour
     /// </summary>
     void Update () 
     {   
-        // The Arabic branch sets no garage or back1 text, so those keep whatever language was last
-        // chosen.
         if (driftklub.arab)
         {
             lang = "لغة";
@@ -166,7 +164,8 @@ public class menu : MonoBehaviour
             start = "بدء لعبة";
             control = "سيطرة";
             backs = "ظهر";
-            
+            garage = "مرآب";
+            back1 = "ظهر";
         }
         if (driftklub.rus)
         {

@@ -26,8 +26,8 @@ void Update ()
 			}
 			if (rnd > 1) {
 				
-					Appodeal.show (1);
-					adv = true;
+					if (Appodeal.show (1))
+						adv = true;
 				
 
 

@@ -1,3 +1,4 @@
+using AppodealAds.Unity.Api;
 using UnityEngine;
 using Xunit;
 
@@ -86,6 +87,7 @@ public class GameTests
         Assert.Contains("car colour: " + Color.blue, Run("wait 1"));
         Run("click YES");
         Assert.Equal(50, PlayerPrefs.GetInt("AllMoney"));
+        Assert.Equal(4, PlayerPrefs.GetInt("Colors"));
         Assert.Contains("Coming Soon", Run("click Back", "click Accesorises"));
         Assert.Contains("Texture map1", Run("click Back", "click Play"));
         Assert.Equal(4, PlayerPrefs.GetInt("Colors"));
@@ -182,5 +184,12 @@ public class GameTests
         string interstitial = Run("click map1");
         Assert.Contains("ad shown: interstitial", interstitial);
         Assert.Equal(20, PlayerPrefs.GetInt("AllMoney"));
+        // Ads still loading when the track starts show once they have loaded.
+        Run("click pause", "click home");
+        Appodeal.loaded = 0;
+        Random.seed = 2;
+        Assert.DoesNotContain("ad shown", Run("click map1"));
+        Appodeal.loaded = Appodeal.REWARDED_VIDEO | Appodeal.INTERSTITIAL;
+        Assert.Contains("ad shown", Run("wait 1"));
     }
 }

@@ -18,12 +18,13 @@ namespace AppodealAds.Unity.Api
 
         /// <summary>Each ad type shown, in order, for a host to print and clear.</summary>
         public static readonly List<int> shown = new List<int>();
-        static int initialized;
+        /// <summary>The ad types fetched and ready; initialize fetches them at once, and a test may clear them as not yet loaded.</summary>
+        public static int loaded;
         static IRewardedVideoAdListener rewardedVideoListener;
 
-        public static void initialize(string appKey, int adTypes) { initialized |= adTypes; }
+        public static void initialize(string appKey, int adTypes) { loaded |= adTypes; }
 
-        public static bool isLoaded(int adTypes) { return adTypes != 0 && (initialized & adTypes) == adTypes; }
+        public static bool isLoaded(int adTypes) { return adTypes != 0 && (loaded & adTypes) == adTypes; }
 
         public static void setRewardedVideoCallbacks(IRewardedVideoAdListener listener) { rewardedVideoListener = listener; }
 

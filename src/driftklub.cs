@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using AppodealAds.Unity.Api;
 
 /// <summary>
 /// Drift challenge state machine: guichek 0 idle, 1 instructions shown and game paused, 2 challenge
@@ -139,7 +140,7 @@ public class driftklub : MonoBehaviour
         // 2.
         if (timers < 0)
         {
-            AppodealAds.Unity.Api.Appodeal.show(1);
+            Appodeal.show(Appodeal.INTERSTITIAL);
             guichek = 3;
             timers = 2000;
 

@@ -15,18 +15,19 @@ void Update ()
 
 		// adv makes this show at most one ad per scene load.
 		if (!adv) {
-			// The upper bound is exclusive, so rnd is 1, 2 or 3: one chance in three for type 128.
+			// The upper bound is exclusive, so rnd is 1, 2 or 3: one chance in three for a
+			// rewarded video.
 			rnd = Random.Range (1, 4);
 			if (rnd == 1) {
-				if (Appodeal.isLoaded (128)) {
-					Appodeal.show (128);
+				if (Appodeal.isLoaded (Appodeal.REWARDED_VIDEO)) {
+					Appodeal.show (Appodeal.REWARDED_VIDEO);
 					adv = true;
 
 				}
 			}
 			if (rnd > 1) {
 				
-					if (Appodeal.show (1))
+					if (Appodeal.show (Appodeal.INTERSTITIAL))
 						adv = true;
 				
 

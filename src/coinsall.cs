@@ -51,63 +51,63 @@ public class coinsall : MonoBehaviour
         rnd = UnityEngine.Random.Range(1, 2000);
         if (rnd == 1)
         {
-            coin1.gameObject.SetActive(true);
+            coin1.SetActive(true);
         }
         if (rnd == 2)
         {
-            coin2.gameObject.SetActive(true);
+            coin2.SetActive(true);
         }
         if (rnd == 3)
         {
-            coin3.gameObject.SetActive(true);
+            coin3.SetActive(true);
         }
         if (rnd == 4)
         {
-            coin4.gameObject.SetActive(true);
+            coin4.SetActive(true);
         }
         if (rnd == 5)
         {
-            coin5.gameObject.SetActive(true);
+            coin5.SetActive(true);
         }
         if (rnd == 6)
         {
-            coin6.gameObject.SetActive(true);
+            coin6.SetActive(true);
         }
         if (rnd == 7)
         {
-            coin7.gameObject.SetActive(true);
+            coin7.SetActive(true);
         }
         if (rnd == 8)
         {
-            coin8.gameObject.SetActive(true);
+            coin8.SetActive(true);
         }
         if (rnd == 9)
         {
-            coin9.gameObject.SetActive(true);
+            coin9.SetActive(true);
         }
         if (rnd == 10)
         {
-            coin10.gameObject.SetActive(true);
+            coin10.SetActive(true);
         }
         if (rnd == 11)
         {
-            coin11.gameObject.SetActive(true);
+            coin11.SetActive(true);
         }
         if (rnd == 12)
         {
-            coin12.gameObject.SetActive(true);
+            coin12.SetActive(true);
         }
         if (rnd == 13)
         {
-            coin13.gameObject.SetActive(true);
+            coin13.SetActive(true);
         }
         if (rnd == 14)
         {
-            coin14.gameObject.SetActive(true);
+            coin14.SetActive(true);
         }
         if (rnd == 15)
         {
-            coin15.gameObject.SetActive(true);
+            coin15.SetActive(true);
         }
 
         // Rus is checked after eng, so if both flags are set the Russian prefix wins; if neither

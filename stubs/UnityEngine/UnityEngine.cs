@@ -28,7 +28,6 @@ namespace UnityEngine
 
         public GameObject(string name) { this.name = name; }
 
-        public GameObject gameObject { get { return this; } }
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
         public void SetActive(bool value) { activeSelf = value; }

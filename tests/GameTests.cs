@@ -5,7 +5,7 @@ using Xunit;
 // The scripts share static state, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each job of the game, played through the example's host as a user types it.</summary>
+/// <summary>Each part of the game, played through the example's host as a user types it.</summary>
 public class GameTests
 {
     readonly Host host;
